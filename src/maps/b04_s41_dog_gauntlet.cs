@@ -359,6 +359,15 @@ public partial class RMScript : RandomMap
                                                    1661, 1662, 1663, 1664, 2526};
 
     int nodeCaptureCurrentQuestID = -1;
+    int nodeCaptureAnyEvilBigVictoryID = 1;
+    int nodeCaptureAnyEvilNoUpgradesID = 2;
+    int nodeCaptureAllCoopEvilID = 3;
+    int nodeCaptureAllNoTowersFallEvilID = 4;
+    int nodeCaptureAnyGoodHeroOnlyID = 5;
+    int nodeCaptureAnyGoodOneTreasuryID = 6;
+    int nodeCaptureAnyGoodNeverBehindID = 7;
+    int nodeCaptureDefendMilestone01ID = 8;
+    string nodeCaptureResourceNodeBuilding = "Bldg_NodeTreasury";
     string currentNodeLoc = "";
     List<string> GauntletPatrolLocList01 = new List<string>();
     List<string> GauntletPatrolLocList02 = new List<string>();
