@@ -281,12 +281,12 @@ public partial class RMScript : RandomMap
 
     private float XLoc(int locationX)
     {
-        return (float)XMetersToFraction((float)locationX);
+        return XMetersToFraction(locationX);
     }
 
     private float ZLoc(int locationZ)
     {
-        return (float)ZMetersToFraction((float)locationZ);
+        return ZMetersToFraction(locationZ);
     }
 
     public Dictionary<string, TerrainData> terrainList = new Dictionary<string, TerrainData>();
