@@ -66,7 +66,7 @@ public partial class RMScript : RandomMap
 
         // one treasury
         CreateTrigger("Global_AnyGood_OneTreasury_Check", true, false);
-        TriggerCondition_PlayerUnitCount(4, nodeCaptureResourceNodeBuilding, ">", 1);
+        TriggerCondition_PlayerUnitCount((int)e_TeamID.TEAM_ID_4, nodeCaptureResourceNodeBuilding, ">", 1);
         TriggerEffect_QuestVarSet("Global_AnyGood_OneTreasury_Fail", 1);
 
         CreateTrigger("Global_AnyGood_OneTreasury_Complete");
