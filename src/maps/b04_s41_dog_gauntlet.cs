@@ -26,7 +26,7 @@ public partial class RMScript : RandomMap
             foreach (int techID in nodeCaptureEvilTechs)
             {
                 if (techID != 2526)
-                    TriggerCondition_TechStatusEquals((int)e_TeamID.TEAM_ID_1, techID, 2);
+                    TriggerCondition_TechStatusEquals((int)e_TeamID.TEAM_ID_1, techID, m_TechStatusActive);
             }
 
             TriggerEffect_QuestVarSet("Global_AnyEvil_NoUpgrades_Fail", 1);
@@ -95,7 +95,7 @@ public partial class RMScript : RandomMap
         int offID = CreateTrigger("EnemyHeroAbility1Off", false, false, false, 3, false, false);
         SwitchToTrigger(onID);
         TriggerCondition_PlayerResourceCount((int)e_TeamID.TEAM_ID_2, "stone", "==", 1);
-        TriggerEffect_SetTechStatus((int)e_TeamID.TEAM_ID_2, 1647, 2);
+        TriggerEffect_SetTechStatus((int)e_TeamID.TEAM_ID_2, 1647, m_TechStatusActive);
         TriggerEffect_FireEvent(offID);
         SwitchToTrigger(offID);
         TriggerCondition_Timer(8);
